@@ -7,16 +7,9 @@ namespace Welririx.Resources
 	using System.Xml.Serialization;
 	using System.Runtime.Serialization;
 	using Welririx.Core;
-	using Welririx.Core.Document;
 	using Welririx.Core.Attributes;
-	using Welririx.Core.Attributes.Domain;
-	using Welririx.Core.Attributes.Relate;
 	using Welririx.Core.Business;
-	using Welririx.Core.Collections.Generic;
-	using Welririx.Core.Security;
-	using Welririx.Core.Utility;
 	using Welririx.Core.Data;
-	using Welririx.Core.Data.RelPath;
 
 	/// <summary>
 	/// Component <c>Welririx.Resources.ManufacturerContact</c>

@@ -5,9 +5,6 @@ using Welririx.Core.Attachments;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Security;
-using Welririx.Core.Services;
-using Welririx.Core.Utilities;
 
 namespace Welririx.Resources
 {

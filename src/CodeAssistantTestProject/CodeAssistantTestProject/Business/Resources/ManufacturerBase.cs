@@ -1,14 +1,10 @@
 namespace Welririx.Resources {
     using System;
-    using Welririx.Components;
-    using Welririx.HMI;
-    using Welririx.Settings;
     using Welririx.Core;
 
     using Welririx.Core.Data;
     using Welririx.Core.Attributes;
     using Welririx.Core.Business;
-    using Welririx.Services;
     
     using System.Runtime.Serialization;
     using System.ComponentModel;
