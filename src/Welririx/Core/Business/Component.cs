@@ -414,11 +414,11 @@ namespace Welririx.Core.Business
 		}
 
 		/// <summary>
-		/// Makes a command that reads every column of the rows that match the filter columns' values.
+		/// Makes a command that reads every column of the rows that match the filter columns' values, in key order.
 		/// </summary>
 		private protected SqliteCommand CreateSelect(List<string> oFilter)
 		{
-			return CreateCommand("SELECT " + string.Join(", ", Schema.Columns.Keys) + " FROM " + m_sTableName + (oFilter.Count > 0 ? " WHERE " + Clause(oFilter, " AND ") : ""), oFilter);
+			return CreateCommand("SELECT " + string.Join(", ", Schema.Columns.Keys) + " FROM " + m_sTableName + (oFilter.Count > 0 ? " WHERE " + Clause(oFilter, " AND ") : "") + " ORDER BY " + string.Join(", ", KeyNames), oFilter);
 		}
 
 		/// <summary>

@@ -1,0 +1,81 @@
+namespace Welririx.Resources.Tests
+{
+	using System.Linq;
+	using Welririx.Core.Attachments;
+	using Xunit;
+
+	public class CollectionTests : DatabaseTest
+	{
+		[Fact]
+		public void ManufacturerCollectionListsTheManufacturers()
+		{
+			Manufacturer oFirst = AddManufacturer("ACME");
+			AddManufacturer("BOLT");
+
+			Assert.Equal(new[] { "ACME", "BOLT" }, new ManufacturerCollection().Cast<Manufacturer>().Select(oManufacturer => oManufacturer.Code));
+			ManufacturerCollection oOne = new ManufacturerCollection { ManufacturerKey = oFirst.ManufacturerKey };
+			Assert.Equal(1, oOne.Count);
+			Assert.Equal("ACME", ((Manufacturer)oOne[0]).Code);
+		}
+
+		[Fact]
+		public void ManufacturerContactsAreThoseOfTheManufacturer()
+		{
+			Contact oFirst = AddContact();
+			Contact oSecond = AddContact();
+			Manufacturer oManufacturer = AddManufacturer("ACME");
+			Manufacturer oOther = AddManufacturer("BOLT");
+			Assert.True(new ManufacturerContact { Contact = oFirst, Manufacturer = oManufacturer }.Add().IsSuccess);
+			Assert.True(new ManufacturerContact { Contact = oSecond, Manufacturer = oManufacturer }.Add().IsSuccess);
+			Assert.True(new ManufacturerContact { Contact = oFirst, Manufacturer = oOther }.Add().IsSuccess);
+
+			Assert.Equal(new[] { oFirst.ContactKey, oSecond.ContactKey }, oManufacturer.ManufacturerContact.Cast<ManufacturerContact>().Select(oLink => oLink.Contact.ContactKey));
+
+			ManufacturerContactCollection oOfContact = new ManufacturerContactCollection { Contact = oFirst.ContactKey };
+			Assert.Equal(new[] { oManufacturer.ManufacturerKey, oOther.ManufacturerKey }, oOfContact.Cast<ManufacturerContact>().Select(oLink => oLink.Manufacturer.ManufacturerKey));
+			oOfContact.Contact = oSecond.ContactKey;
+			Assert.Equal(1, oOfContact.Count);
+		}
+
+		[Fact]
+		public void ManufacturerAttachmentsAreThoseOfTheManufacturer()
+		{
+			Attachment oAttachment = AddAttachment();
+			Manufacturer oManufacturer = AddManufacturer("ACME");
+			Assert.True(new ManufacturerAttachment { Attachment = oAttachment, Manufacturer = oManufacturer, IsDefault = "Y" }.Add().IsSuccess);
+			Assert.True(new ManufacturerAttachment { Attachment = oAttachment, Manufacturer = AddManufacturer("BOLT") }.Add().IsSuccess);
+
+			ManufacturerAttachment oLink = Assert.Single(oManufacturer.ManufacturerAttachments.Cast<ManufacturerAttachment>());
+			Assert.Equal(oAttachment.AttachmentKey, oLink.Attachment.AttachmentKey);
+			Assert.Equal("Y", oLink.IsDefault);
+		}
+
+		[Fact]
+		public void VendorManufacturersAreThoseOfTheManufacturer()
+		{
+			Manufacturer oManufacturer = AddManufacturer("ACME");
+			Assert.True(new VendorManufacturer { Vendor = 7, Manufacturer = oManufacturer.ManufacturerKey }.Add().IsSuccess);
+			Assert.True(new VendorManufacturer { Vendor = 8, Manufacturer = AddManufacturer("BOLT").ManufacturerKey }.Add().IsSuccess);
+
+			Assert.Equal(new[] { 7 }, oManufacturer.VendorManufacturers.Cast<VendorManufacturer>().Select(oLink => oLink.Vendor));
+		}
+
+		[Fact]
+		public void CollectionChangesAreAllOrNothing()
+		{
+			Contact oContact = AddContact();
+			Manufacturer oExpired = AddManufacturer("OLD", System.DateTime.Today.AddDays(-1));
+			Assert.True(new ManufacturerContact { Contact = oContact, Manufacturer = AddManufacturer("ACME") }.Add().IsSuccess);
+			Assert.True(new ManufacturerContact { Contact = oContact, Manufacturer = AddManufacturer("BOLT") }.Add().IsSuccess);
+
+			ManufacturerContactCollection oLinks = new ManufacturerContactCollection { Contact = oContact.ContactKey };
+			((ManufacturerContact)oLinks[0]).Contact = AddContact();
+			((ManufacturerContact)oLinks[1]).Manufacturer = oExpired;
+			Assert.Equal(new long[] { 2029 }, Codes(oLinks.Update()));
+			Assert.Equal(2, new ManufacturerContactCollection { Contact = oContact.ContactKey }.Count);
+
+			Assert.True(oLinks.Delete().IsSuccess);
+			Assert.Equal(0, Count("MFGCNTC"));
+		}
+	}
+}
