@@ -77,5 +77,28 @@ namespace Welririx.Resources.Tests
 			Assert.True(oLinks.Delete().IsSuccess);
 			Assert.Equal(0, Count("MFGCNTC"));
 		}
+
+		[Fact]
+		public void DisposeReleasesOnlyTheChildrenItMade()
+		{
+			Manufacturer oManufacturer = AddManufacturer("ACME");
+			Assert.True(new ManufacturerContact { Contact = AddContact(), Manufacturer = oManufacturer }.Add().IsSuccess);
+			IManufacturerContactCollection oLinks = oManufacturer.ManufacturerContact;
+			Assert.Equal(1, oLinks.Count);
+
+			new ManufacturerContact { Manufacturer = oManufacturer }.Dispose();
+			Assert.Equal(1, oLinks.Count);
+
+			oManufacturer.Dispose();
+			Assert.Equal(0, oLinks.Count);
+			Assert.NotSame(oLinks, oManufacturer.ManufacturerContact);
+		}
+
+		[Fact]
+		public void ForeignKeysAreEnforced()
+		{
+			Assert.Equal(new long[] { 2031 }, Codes(new VendorManufacturer { Vendor = 7, Manufacturer = 99 }.Add()));
+			Assert.Equal(0, Count("VENDMFG"));
+		}
 	}
 }

@@ -23,8 +23,8 @@ namespace Welririx.Resources.Tests
 			Assert.Equal(new DateTime(2020, 1, 2), oRead.EffectiveDate);
 			Assert.Equal(oContact.ContactKey, oRead.Contact.ContactKey);
 
-			oRead.Comments = "Valves";
-			Assert.True(oRead.Update().IsSuccess);
+			Manufacturer oEdit = new Manufacturer { Comments = "Valves", ManufacturerKey = oManufacturer.ManufacturerKey };
+			Assert.True(oEdit.Update().IsSuccess);
 			Assert.Equal("Valves", new Manufacturer { ManufacturerKey = oManufacturer.ManufacturerKey }.Comments);
 
 			Assert.True(oRead.Delete().IsSuccess);
