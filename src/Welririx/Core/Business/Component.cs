@@ -148,19 +148,19 @@ namespace Welririx.Core.Business
 		}
 
 		/// <summary>
-		/// Stores a value of the right type in a column of the data store, as the generated setters do.
+		/// Stores an int in a column of the data store, as the generated setters do.
 		/// </summary>
-		protected Result StoreValue<T>(string name, object value, ref T field)
+		protected Result StoreValue(string name, object value, ref int field)
 		{
-			if (!(value is T))
+			if (!(value is int))
 			{
-				return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, typeof(T).FullName, Convert.ToString(value)));
+				return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 			}
-			if (!Equals(value, field))
+			if ((int)value != field)
 			{
 				UnderlyingDataStore.SetDirty(name);
 				IsValid = false;
-				field = (T)value;
+				field = (int)value;
 				if (KeyNames.Contains(name))
 				{
 					IsLoaded = false;
