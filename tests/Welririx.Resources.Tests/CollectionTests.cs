@@ -35,6 +35,11 @@ namespace Welririx.Resources.Tests
 			Assert.Equal(new[] { oManufacturer.ManufacturerKey, oOther.ManufacturerKey }, oOfContact.Cast<ManufacturerContact>().Select(oLink => oLink.Manufacturer.ManufacturerKey));
 			oOfContact.Contact = oSecond.ContactKey;
 			Assert.Equal(1, oOfContact.Count);
+
+			Manufacturer oSwitched = new Manufacturer { ManufacturerKey = oManufacturer.ManufacturerKey };
+			Assert.Equal(2, oSwitched.ManufacturerContact.Count);
+			oSwitched.ManufacturerKey = oOther.ManufacturerKey;
+			Assert.Equal(1, oSwitched.ManufacturerContact.Count);
 		}
 
 		[Fact]
@@ -69,10 +74,15 @@ namespace Welririx.Resources.Tests
 			Assert.True(new ManufacturerContact { Contact = oContact, Manufacturer = AddManufacturer("BOLT") }.Add().IsSuccess);
 
 			ManufacturerContactCollection oLinks = new ManufacturerContactCollection { Contact = oContact.ContactKey };
-			((ManufacturerContact)oLinks[0]).Contact = AddContact();
+			Contact oNew = AddContact();
+			((ManufacturerContact)oLinks[0]).Contact = oNew;
 			((ManufacturerContact)oLinks[1]).Manufacturer = oExpired;
 			Assert.Equal(new long[] { 2029 }, Codes(oLinks.Update()));
 			Assert.Equal(2, new ManufacturerContactCollection { Contact = oContact.ContactKey }.Count);
+
+			((ManufacturerContact)oLinks[1]).Manufacturer = AddManufacturer("CORK");
+			Assert.True(oLinks.Update().IsSuccess);
+			Assert.Equal(1, new ManufacturerContactCollection { Contact = oNew.ContactKey }.Count);
 
 			Assert.True(oLinks.Delete().IsSuccess);
 			Assert.Equal(0, Count("MFGCNTC"));

@@ -22,6 +22,7 @@ namespace Welririx.Resources.Tests
 			Assert.Equal("Pumps", oRead.Comments);
 			Assert.Equal(new DateTime(2020, 1, 2), oRead.EffectiveDate);
 			Assert.Equal(oContact.ContactKey, oRead.Contact.ContactKey);
+			Assert.InRange((DateTime)oRead.GetDataValue("ADDDTTM"), DateTime.Now.AddMinutes(-1), DateTime.Now);
 
 			Manufacturer oEdit = new Manufacturer { Comments = "Valves", ManufacturerKey = oManufacturer.ManufacturerKey };
 			Assert.True(oEdit.Update().IsSuccess);

@@ -27,7 +27,7 @@ namespace Welririx.Core.Business
 		protected string m_sTableName;
 
 		private readonly Dictionary<string, (Component oChild, bool bForeignKey)> m_oChildren = new Dictionary<string, (Component, bool)>();
-		private readonly Stack<(IComponentData oData, ComponentProcessStatus eStatus, bool bLoaded)> m_oTransactions = new Stack<(IComponentData, ComponentProcessStatus, bool)>();
+		private readonly Stack<Action> m_oTransactions = new Stack<Action>();
 		private List<SerializationEntry> m_oSerializedValues;
 		private Component m_oParent;
 		private bool m_bLoading;
@@ -452,7 +452,7 @@ namespace Welririx.Core.Business
 		protected Result BeginTransaction(string sName)
 		{
 			Database.Execute("SAVEPOINT " + sName);
-			m_oTransactions.Push((UnderlyingDataStore.Snapshot(), ComponentStatus, IsLoaded));
+			m_oTransactions.Push(Keep());
 			return Result.Success;
 		}
 
@@ -470,11 +470,24 @@ namespace Welririx.Core.Business
 		{
 			Database.Execute("ROLLBACK TO " + sName);
 			Database.Execute("RELEASE " + sName);
-			(IComponentData oData, ComponentProcessStatus eStatus, bool bLoaded) = m_oTransactions.Pop();
-			UnderlyingDataStore.Restore(oData);
-			ComponentStatus = eStatus;
-			IsLoaded = bLoaded;
+			m_oTransactions.Pop()();
 			return Result.Success;
+		}
+
+		/// <summary>
+		/// Keeps the component's values as they are, and returns what gives them back.
+		/// </summary>
+		internal Action Keep()
+		{
+			IComponentData oData = UnderlyingDataStore.Snapshot();
+			ComponentProcessStatus eStatus = ComponentStatus;
+			bool bLoaded = IsLoaded;
+			return () =>
+			{
+				UnderlyingDataStore.Restore(oData);
+				ComponentStatus = eStatus;
+				IsLoaded = bLoaded;
+			};
 		}
 
 		private Result RunTransaction(string sName, Func<Result> oWork, long nErrorCode)
@@ -506,12 +519,13 @@ namespace Welririx.Core.Business
 		/// <summary>
 		/// Returns the child cached under a name, or makes one of the moniker's type and answers with
 		/// code 30 so that the caller sets its key. A foreign key child (the record that the column whose
-		/// CommonID is the name points to) that no longer matches that column is made anew.
+		/// CommonID is the name points to) that no longer matches that column is made anew, and so is a
+		/// child collection whose parent linkage no longer matches this component's column.
 		/// </summary>
 		protected Result GetChild(string sMoniker, string sName, ref IComponent oChild, bool bForeignKey = false)
 		{
 			(Component oChild, bool bForeignKey) oCached;
-			if (m_oChildren.TryGetValue(sName, out oCached) && !(bForeignKey && IsStale(sName, oCached.oChild)))
+			if (m_oChildren.TryGetValue(sName, out oCached) && !(bForeignKey ? IsStale(sName, oCached.oChild) : IsStaleCollection(oCached.oChild)))
 			{
 				oChild = oCached.oChild;
 				return Result.Success;
@@ -527,6 +541,12 @@ namespace Welririx.Core.Business
 		{
 			SchemaColumn oColumn = Schema.Columns.Values.FirstOrDefault(oCandidate => oCandidate.CommonID == sName && oCandidate.FKeyColName != null);
 			return oColumn != null && !Equals(oChild.GetDataValue(oColumn.FKeyColName), GetDataValue(oColumn.Name));
+		}
+
+		private bool IsStaleCollection(Component oChild)
+		{
+			LinkComponentCollection oLinks = oChild as LinkComponentCollection;
+			return oLinks != null && oLinks.ParentLinkages.Any(oLinkage => oLinkage.ParentTable == m_sTableName && !Equals(oChild.GetDataValue(oLinkage.Column), GetDataValue(oLinkage.ParentColumn)));
 		}
 
 		protected Result SetChild(string sMoniker, string sName, IComponent oValue)

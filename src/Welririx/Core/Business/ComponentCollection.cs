@@ -133,9 +133,15 @@ namespace Welririx.Core.Business
 		{
 			Result oResult = Result.Success;
 			Load();
+			List<Action> oRestores = m_oItems.Select(oChild => oChild.Keep()).ToList();
 			foreach (Component oChild in m_oItems)
 			{
 				oResult += oWork(oChild);
+			}
+			if (!oResult.IsSuccess)
+			{
+				// The collection's transaction is rolled back: the children take back their values too.
+				oRestores.ForEach(oRestore => oRestore());
 			}
 			return oResult;
 		}
