@@ -507,25 +507,25 @@ namespace Welririx.Resources
 
           if (!oFKRelationships.ContainsKey("FK_ATTCHMTMFG_ATTCHMTKEY1"))
           {
-              CRelation crel404631167 = new CRelation();
-              crel404631167.Name = "FK_ATTCHMTMFG_ATTCHMTKEY";
-              crel404631167.FromProdFamAndTable = "Resources.ATTCHMTMFG";
-              crel404631167.FromKey = "ATTCHMTKEY";
-              crel404631167.ToProdFamAndTable = "Core.Attachments.ATTCHMT";
-              crel404631167.ToKey = "ATTCHMTKEY";
-              crel404631167.CommonID = "ManufacturerAttachments";
-              oFKRelationships.Add("FK_ATTCHMTMFG_ATTCHMTKEY1", crel404631167);
+              CRelation oRelation = new CRelation();
+              oRelation.Name = "FK_ATTCHMTMFG_ATTCHMTKEY";
+              oRelation.FromProdFamAndTable = "Resources.ATTCHMTMFG";
+              oRelation.FromKey = "ATTCHMTKEY";
+              oRelation.ToProdFamAndTable = "Core.Attachments.ATTCHMT";
+              oRelation.ToKey = "ATTCHMTKEY";
+              oRelation.CommonID = "ManufacturerAttachments";
+              oFKRelationships.Add("FK_ATTCHMTMFG_ATTCHMTKEY1", oRelation);
           }
           if (!oFKRelationships.ContainsKey("FK_ATTCHMTMFG_MFGKEY1"))
           {
-              CRelation crel1512100216 = new CRelation();
-              crel1512100216.Name = "FK_ATTCHMTMFG_MFGKEY";
-              crel1512100216.FromProdFamAndTable = "Resources.ATTCHMTMFG";
-              crel1512100216.FromKey = "MFGKEY";
-              crel1512100216.ToProdFamAndTable = "Resources.MFG";
-              crel1512100216.ToKey = "MFGKEY";
-              crel1512100216.CommonID = "ManufacturerAttachments";
-              oFKRelationships.Add("FK_ATTCHMTMFG_MFGKEY1", crel1512100216);
+              CRelation oRelation = new CRelation();
+              oRelation.Name = "FK_ATTCHMTMFG_MFGKEY";
+              oRelation.FromProdFamAndTable = "Resources.ATTCHMTMFG";
+              oRelation.FromKey = "MFGKEY";
+              oRelation.ToProdFamAndTable = "Resources.MFG";
+              oRelation.ToKey = "MFGKEY";
+              oRelation.CommonID = "ManufacturerAttachments";
+              oFKRelationships.Add("FK_ATTCHMTMFG_MFGKEY1", oRelation);
           }
 
           return r;

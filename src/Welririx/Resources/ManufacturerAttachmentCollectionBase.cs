@@ -62,17 +62,17 @@ namespace Welririx.Resources
 
 			set
 			{
-				bool parentNotified = false;
 				bool notifyParent = false;
+				bool propertyChanged = false;
 
 				if (_manufacturerAttachmentBaseData.ATTCHMTKEY != value)
 				{
 					this._manufacturerAttachmentBaseData.SetDirty("ATTCHMTKEY");
-					notifyParent = true;
+					propertyChanged = true;
 
 					this.IsValid = false;
 					this.IsLoaded = false;
-					parentNotified = true;
+					notifyParent = true;
 				}
 
 				if (Welririx.Core.Business.Component.IsEmptyValue(value))
@@ -86,12 +86,12 @@ namespace Welririx.Resources
 					this._manufacturerAttachmentBaseData.ATTCHMTKEY = value;
 				}
 
-				if (parentNotified)
+				if (notifyParent)
 				{
 					this.NotifyParent();
 				}
 
-				if (notifyParent)
+				if (propertyChanged)
 				{
 					this.InternalOnPropertyChanged("ATTCHMTKEY", _manufacturerAttachmentBaseData.ATTCHMTKEY);
 				}
@@ -110,17 +110,17 @@ namespace Welririx.Resources
 
 			set
 			{
-				bool parentNotified = false;
 				bool notifyParent = false;
+				bool propertyChanged = false;
 
 				if (_manufacturerAttachmentBaseData.MFGKEY != value)
 				{
 					this._manufacturerAttachmentBaseData.SetDirty("MFGKEY");
-					notifyParent = true;
+					propertyChanged = true;
 
 					this.IsValid = false;
 					this.IsLoaded = false;
-					parentNotified = true;
+					notifyParent = true;
 				}
 
 				if (Welririx.Core.Business.Component.IsEmptyValue(value))
@@ -134,12 +134,12 @@ namespace Welririx.Resources
 					this._manufacturerAttachmentBaseData.MFGKEY = value;
 				}
 
-				if (parentNotified)
+				if (notifyParent)
 				{
 					this.NotifyParent();
 				}
 
-				if (notifyParent)
+				if (propertyChanged)
 				{
 					this.InternalOnPropertyChanged("MFGKEY", _manufacturerAttachmentBaseData.MFGKEY);
 				}

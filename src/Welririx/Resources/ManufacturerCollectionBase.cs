@@ -48,7 +48,7 @@ namespace Welririx.Resources
             }
             set
             {
-                bool iSNotificationNecessary = false;
+                bool notifyParent = false;
                 bool propertyChanged = false;
                 if (this._manufacturerBaseData.MFGKEY != value)
                 {
@@ -56,7 +56,7 @@ namespace Welririx.Resources
                     propertyChanged = true;
                     base.IsValid = false;
                     base.IsLoaded = false;
-                    iSNotificationNecessary = true;
+                    notifyParent = true;
                 }
                 if (Component.IsEmptyValue(value))
                 {
@@ -68,7 +68,7 @@ namespace Welririx.Resources
                     this._manufacturerBaseData.SetNotNull("MFGKEY");
                     this._manufacturerBaseData.MFGKEY = value;
                 }
-                if (iSNotificationNecessary)
+                if (notifyParent)
                 {
                     base.NotifyParent();
                 }

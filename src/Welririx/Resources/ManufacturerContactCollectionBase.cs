@@ -58,7 +58,7 @@ namespace Welririx.Resources
 					LoadByKey();
 				}
 
-				return(m_sManufacturerContactBaseData.CNTCTKEY);
+				return(_manufacturerContactBaseData.CNTCTKEY);
 			}
 
 			set
@@ -70,9 +70,9 @@ namespace Welririx.Resources
 
 				bool bRefIDChanged = false;
 
-				if (m_sManufacturerContactBaseData.CNTCTKEY != value)
+				if (_manufacturerContactBaseData.CNTCTKEY != value)
 				{
-					m_sManufacturerContactBaseData.SetDirty("CNTCTKEY");
+					_manufacturerContactBaseData.SetDirty("CNTCTKEY");
 					bRefIDChanged = true;
 					IsValid = false;			
 					if (IsEmptyValue(value))
@@ -84,19 +84,19 @@ namespace Welririx.Resources
                 
                 if (IsEmptyValue(value))
                 {
-                    m_sManufacturerContactBaseData.SetNull("CNTCTKEY");
-                    m_sManufacturerContactBaseData.CNTCTKEY = NullDefault.IntDefault;
+                    _manufacturerContactBaseData.SetNull("CNTCTKEY");
+                    _manufacturerContactBaseData.CNTCTKEY = NullDefault.IntDefault;
                 }
                 else
                 {
-                    m_sManufacturerContactBaseData.SetNotNull("CNTCTKEY");
-                    m_sManufacturerContactBaseData.CNTCTKEY = value;
+                    _manufacturerContactBaseData.SetNotNull("CNTCTKEY");
+                    _manufacturerContactBaseData.CNTCTKEY = value;
                 }
 			
 							
 				if (bRefIDChanged)
 				{
-					InternalOnPropertyChanged("CNTCTKEY", m_sManufacturerContactBaseData.CNTCTKEY);
+					InternalOnPropertyChanged("CNTCTKEY", _manufacturerContactBaseData.CNTCTKEY);
 				}
 
 			}
@@ -114,7 +114,7 @@ namespace Welririx.Resources
 					LoadByKey();
 				}
 
-				return(m_sManufacturerContactBaseData.MFGKEY);
+				return(_manufacturerContactBaseData.MFGKEY);
 			}
 
 			set
@@ -126,9 +126,9 @@ namespace Welririx.Resources
 
 				bool bRefIDChanged = false;
 
-				if (m_sManufacturerContactBaseData.MFGKEY != value)
+				if (_manufacturerContactBaseData.MFGKEY != value)
 				{
-					m_sManufacturerContactBaseData.SetDirty("MFGKEY");
+					_manufacturerContactBaseData.SetDirty("MFGKEY");
 					bRefIDChanged = true;
 					IsValid = false;			
 					if (IsEmptyValue(value))
@@ -140,19 +140,19 @@ namespace Welririx.Resources
                 
                 if (IsEmptyValue(value))
                 {
-                    m_sManufacturerContactBaseData.SetNull("MFGKEY");
-                    m_sManufacturerContactBaseData.MFGKEY = NullDefault.IntDefault;
+                    _manufacturerContactBaseData.SetNull("MFGKEY");
+                    _manufacturerContactBaseData.MFGKEY = NullDefault.IntDefault;
                 }
                 else
                 {
-                    m_sManufacturerContactBaseData.SetNotNull("MFGKEY");
-                    m_sManufacturerContactBaseData.MFGKEY = value;
+                    _manufacturerContactBaseData.SetNotNull("MFGKEY");
+                    _manufacturerContactBaseData.MFGKEY = value;
                 }
 			
 							
 				if (bRefIDChanged)
 				{
-					InternalOnPropertyChanged("MFGKEY", m_sManufacturerContactBaseData.MFGKEY);
+					InternalOnPropertyChanged("MFGKEY", _manufacturerContactBaseData.MFGKEY);
 				}
 
 			}
@@ -169,7 +169,7 @@ namespace Welririx.Resources
 		{
 			get
 			{
-				return(m_sManufacturerContactBaseData.MFGCNTCKEY);
+				return(_manufacturerContactBaseData.MFGCNTCKEY);
 			}
 
 			set
@@ -178,9 +178,9 @@ namespace Welririx.Resources
 				bool bRefIDChanged = false;
 
 
-				if (m_sManufacturerContactBaseData.MFGCNTCKEY != value) 
+				if (_manufacturerContactBaseData.MFGCNTCKEY != value) 
 				{
-					m_sManufacturerContactBaseData.SetDirty("MFGCNTCKEY");
+					_manufacturerContactBaseData.SetDirty("MFGCNTCKEY");
 					bRefIDChanged = true;
 					IsValid = false;
 					IsLoaded = false;			
@@ -189,13 +189,13 @@ namespace Welririx.Resources
 
 				if (IsEmptyValue(value))
 				{
-					m_sManufacturerContactBaseData.SetNull("MFGCNTCKEY");
-					m_sManufacturerContactBaseData.MFGCNTCKEY = NullDefault.IntDefault;
+					_manufacturerContactBaseData.SetNull("MFGCNTCKEY");
+					_manufacturerContactBaseData.MFGCNTCKEY = NullDefault.IntDefault;
 				}
 				else
 				{
-					m_sManufacturerContactBaseData.SetNotNull("MFGCNTCKEY");
-					m_sManufacturerContactBaseData.MFGCNTCKEY = value;
+					_manufacturerContactBaseData.SetNotNull("MFGCNTCKEY");
+					_manufacturerContactBaseData.MFGCNTCKEY = value;
 				}
 				
 				if (bParentNotify)
@@ -205,7 +205,7 @@ namespace Welririx.Resources
 
 				if (bRefIDChanged)
 				{
-					InternalOnPropertyChanged("MFGCNTCKEY", m_sManufacturerContactBaseData.MFGCNTCKEY);
+					InternalOnPropertyChanged("MFGCNTCKEY", _manufacturerContactBaseData.MFGCNTCKEY);
 				}
 			}
 		}
@@ -220,7 +220,7 @@ namespace Welririx.Resources
 		{			
 			get
 			{
-				return m_sManufacturerContactBaseData;
+				return _manufacturerContactBaseData;
 			}
 		}
 
@@ -238,11 +238,11 @@ namespace Welririx.Resources
 					{
 						LoadByKey();
 					}
-					oResult = m_sManufacturerContactBaseData.CNTCTKEY;
+					oResult = _manufacturerContactBaseData.CNTCTKEY;
 					break;
 
 				case "MFGCNTCKEY":
-					oResult = m_sManufacturerContactBaseData.MFGCNTCKEY;
+					oResult = _manufacturerContactBaseData.MFGCNTCKEY;
 					break;
 
 				case "MFGKEY": 
@@ -250,7 +250,7 @@ namespace Welririx.Resources
 					{
 						LoadByKey();
 					}
-					oResult = m_sManufacturerContactBaseData.MFGKEY;
+					oResult = _manufacturerContactBaseData.MFGKEY;
 					break;
 
 				default: 
@@ -292,12 +292,12 @@ namespace Welririx.Resources
 
 					if (value is int)
 					{
-						if ((int) value != m_sManufacturerContactBaseData.CNTCTKEY)
+						if ((int) value != _manufacturerContactBaseData.CNTCTKEY)
 						{
-							m_sManufacturerContactBaseData.SetDirty("CNTCTKEY");
+							_manufacturerContactBaseData.SetDirty("CNTCTKEY");
 							IsValid = false;			
-							m_sManufacturerContactBaseData.CNTCTKEY = (Int32) value;
-							InternalOnPropertyChanged("CNTCTKEY", m_sManufacturerContactBaseData.CNTCTKEY);
+							_manufacturerContactBaseData.CNTCTKEY = (Int32) value;
+							InternalOnPropertyChanged("CNTCTKEY", _manufacturerContactBaseData.CNTCTKEY);
 							if (IsEmptyValue(value))
 							{
 								SetDataValue("MFGCNTCKEY", NullDefault.IntDefault);
@@ -305,11 +305,11 @@ namespace Welririx.Resources
 						}
 						if (IsEmptyValue(value))
 						{
-							m_sManufacturerContactBaseData.SetNull("CNTCTKEY");
+							_manufacturerContactBaseData.SetNull("CNTCTKEY");
 						}
 						else
 						{
-							m_sManufacturerContactBaseData.SetNotNull("CNTCTKEY");
+							_manufacturerContactBaseData.SetNotNull("CNTCTKEY");
 						}
 					}
 					else
@@ -321,22 +321,22 @@ namespace Welririx.Resources
 				case "MFGCNTCKEY":
 					if (value is int)
 					{
-						if ((int) value != m_sManufacturerContactBaseData.MFGCNTCKEY)
+						if ((int) value != _manufacturerContactBaseData.MFGCNTCKEY)
 						{
-							m_sManufacturerContactBaseData.SetDirty("MFGCNTCKEY");
+							_manufacturerContactBaseData.SetDirty("MFGCNTCKEY");
 							IsValid = false;
 							IsLoaded = false;			
-							m_sManufacturerContactBaseData.MFGCNTCKEY = (Int32) value;
+							_manufacturerContactBaseData.MFGCNTCKEY = (Int32) value;
 							NotifyParent();
-							InternalOnPropertyChanged("MFGCNTCKEY", m_sManufacturerContactBaseData.MFGCNTCKEY);
+							InternalOnPropertyChanged("MFGCNTCKEY", _manufacturerContactBaseData.MFGCNTCKEY);
 						}
 						if (IsEmptyValue(value))
 						{
-							m_sManufacturerContactBaseData.SetNull("MFGCNTCKEY");
+							_manufacturerContactBaseData.SetNull("MFGCNTCKEY");
 						}
 						else
 						{
-							m_sManufacturerContactBaseData.SetNotNull("MFGCNTCKEY");
+							_manufacturerContactBaseData.SetNotNull("MFGCNTCKEY");
 						}
 					}
 					else
@@ -353,12 +353,12 @@ namespace Welririx.Resources
 
 					if (value is int)
 					{
-						if ((int) value != m_sManufacturerContactBaseData.MFGKEY)
+						if ((int) value != _manufacturerContactBaseData.MFGKEY)
 						{
-							m_sManufacturerContactBaseData.SetDirty("MFGKEY");
+							_manufacturerContactBaseData.SetDirty("MFGKEY");
 							IsValid = false;			
-							m_sManufacturerContactBaseData.MFGKEY = (Int32) value;
-							InternalOnPropertyChanged("MFGKEY", m_sManufacturerContactBaseData.MFGKEY);
+							_manufacturerContactBaseData.MFGKEY = (Int32) value;
+							InternalOnPropertyChanged("MFGKEY", _manufacturerContactBaseData.MFGKEY);
 							if (IsEmptyValue(value))
 							{
 								SetDataValue("MFGCNTCKEY", NullDefault.IntDefault);
@@ -366,11 +366,11 @@ namespace Welririx.Resources
 						}
 						if (IsEmptyValue(value))
 						{
-							m_sManufacturerContactBaseData.SetNull("MFGKEY");
+							_manufacturerContactBaseData.SetNull("MFGKEY");
 						}
 						else
 						{
-							m_sManufacturerContactBaseData.SetNotNull("MFGKEY");
+							_manufacturerContactBaseData.SetNotNull("MFGKEY");
 						}
 					}
 					else
@@ -394,18 +394,18 @@ namespace Welririx.Resources
 		/// <lastUpdated>10/31/2008 22:57:26</lastUpdated>
 		public override void SetDefaultValues()
 		{
-			m_sManufacturerContactBaseData.ADDBY = NullDefault.StringDefault;
-			m_sManufacturerContactBaseData.ADDDTTM = NullDefault.DateTimeDefault;
-			m_sManufacturerContactBaseData.CNTCTKEY = NullDefault.IntDefault;
-			m_sManufacturerContactBaseData.MFGCNTCKEY = NullDefault.IntDefault;
-			m_sManufacturerContactBaseData.MFGKEY = NullDefault.IntDefault;
-			m_sManufacturerContactBaseData.MODBY = NullDefault.StringDefault;
-			m_sManufacturerContactBaseData.MODDTTM = NullDefault.DateTimeDefault;
+			_manufacturerContactBaseData.ADDBY = NullDefault.StringDefault;
+			_manufacturerContactBaseData.ADDDTTM = NullDefault.DateTimeDefault;
+			_manufacturerContactBaseData.CNTCTKEY = NullDefault.IntDefault;
+			_manufacturerContactBaseData.MFGCNTCKEY = NullDefault.IntDefault;
+			_manufacturerContactBaseData.MFGKEY = NullDefault.IntDefault;
+			_manufacturerContactBaseData.MODBY = NullDefault.StringDefault;
+			_manufacturerContactBaseData.MODDTTM = NullDefault.DateTimeDefault;
 			base.SetDefaultValues();
 		}
 
 		#endregion default values
 		/// <summary> MFGCNTC Table Data</summary>
-		private ManufacturerContactBase.ManufacturerContactBaseData m_sManufacturerContactBaseData = new ManufacturerContactBase.ManufacturerContactBaseData();
+		private ManufacturerContactBase.ManufacturerContactBaseData _manufacturerContactBaseData = new ManufacturerContactBase.ManufacturerContactBaseData();
 	}
 }
