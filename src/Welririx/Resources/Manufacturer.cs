@@ -48,7 +48,7 @@ namespace Welririx.Resources
                 catch (Exception e)
                 {
                     result += RollBackTransaction("A_1031_1073");
-                    result += new Result(2031L, ResultSeverity.Severe, e);
+                    result += new Result(2031, ResultSeverity.Severe, e);
                 }
             }
 
@@ -72,7 +72,7 @@ namespace Welririx.Resources
                 catch (Exception e)
                 {
                     result += RollBackTransaction("U_1031_1073");
-                    result += new Result(2032L, ResultSeverity.Severe, e);
+                    result += new Result(2032, ResultSeverity.Severe, e);
                 }
             }
 
@@ -96,7 +96,7 @@ namespace Welririx.Resources
                 catch (Exception e)
                 {
                     result += RollBackTransaction("D_1031_1073");
-                    result += new Result(2033L, ResultSeverity.Severe, e);
+                    result += new Result(2033, ResultSeverity.Severe, e);
                 }
             }
 

@@ -40,7 +40,7 @@ namespace Welririx.Resources
 				catch (System.Exception e)
 				{
 					result += this.RollBackTransaction("A_1031_2174");
-					result += new Result(2031L, ResultSeverity.Error, e);
+					result += new Result(2031, ResultSeverity.Error, e);
 				}
 			}
 
@@ -66,7 +66,7 @@ namespace Welririx.Resources
 				catch (System.Exception e)
 				{
 					result += this.RollBackTransaction("U_1031_2174");
-					result += new Result(2032L, ResultSeverity.Error, e);
+					result += new Result(2032, ResultSeverity.Error, e);
 				}
 			}
 
@@ -92,7 +92,7 @@ namespace Welririx.Resources
 				catch (System.Exception e)
 				{
 					result += this.RollBackTransaction("D_1031_2174");
-					result += new Result(2033L, ResultSeverity.Error, e);
+					result += new Result(2033, ResultSeverity.Error, e);
 				}
 			}
 

@@ -97,11 +97,11 @@ namespace Welririx.Resources
             
 				if (r[0].Code == 30) // Child data not found in database for the foreign key value")
 				{ 
-					((IAttachmentBase)(Welririx.Core.Attachments.IAttachment)child).AttachmentKey = _data.ATTCHMTKEY;
+					((IAttachmentBase)child).AttachmentKey = _data.ATTCHMTKEY;
 				}
 				else if (child != null)
 				{
-					_data.ATTCHMTKEY = ((Welririx.Core.Attachments.IAttachmentBase)(Welririx.Core.Attachments.IAttachment)child).AttachmentKey;
+					_data.ATTCHMTKEY = ((Welririx.Core.Attachments.IAttachmentBase)child).AttachmentKey;
 					InternalOnPropertyChanged("ATTCHMTKEY", _data.ATTCHMTKEY);
 				}
             return (Welririx.Core.Attachments.IAttachment)child;
@@ -111,7 +111,7 @@ namespace Welririx.Resources
             bool bChildAdded = false;
             bool bFromClauseKeyChanged = false;
             
-            if (value == null && _data.ATTCHMTKEY != NullDefault.IntDefault || value != null && _data.ATTCHMTKEY != ((IAttachmentBase)value).AttachmentKey)
+            if (value == null && _data.ATTCHMTKEY != NullDefault.IntDefault || value != null && _data.ATTCHMTKEY != value.AttachmentKey)
             {
                _data.SetDirty("ATTCHMTKEY");
                bFromClauseKeyChanged = true;
@@ -122,7 +122,7 @@ namespace Welririx.Resources
                bChildAdded = true;
             }
 
-				if (value == null || ((IAttachmentBase)value).AttachmentKey == 0)
+				if (value == null || value.AttachmentKey == 0)
 				{
 					RemoveChild("Welririx.Core.Attachments.Attachment", "Attachment");
 					_data.ATTCHMTKEY = 1;
@@ -130,7 +130,7 @@ namespace Welririx.Resources
 				else
 				{
 					SetChild("Welririx.Core.Attachments.Attachment", "Attachment", value);
-					_data.ATTCHMTKEY = ((IAttachmentBase)value).AttachmentKey;
+					_data.ATTCHMTKEY = value.AttachmentKey;
 				}
 				_data.SetNotNull("ATTCHMTKEY");
 
@@ -247,11 +247,11 @@ namespace Welririx.Resources
             
 				if (r[0].Code == 30) // Child data not found in database for the foreign key value")
 				{ 
-					((IManufacturerBase)(IManufacturer)child).ManufacturerKey = _data.MFGKEY;
+					((IManufacturerBase)child).ManufacturerKey = _data.MFGKEY;
 				}
 				else if (child != null)
 				{
-					_data.MFGKEY = ((IManufacturerBase)(IManufacturer)child).ManufacturerKey;
+					_data.MFGKEY = ((IManufacturerBase)child).ManufacturerKey;
 					InternalOnPropertyChanged("MFGKEY", _data.MFGKEY);
 				}
             return (IManufacturer)child;
@@ -261,7 +261,7 @@ namespace Welririx.Resources
             bool bChildAdded = false;
             bool bFromClauseKeyChanged = false;
             
-            if (value == null && _data.MFGKEY != NullDefault.IntDefault || value != null && _data.MFGKEY != ((IManufacturerBase)value).ManufacturerKey)
+            if (value == null && _data.MFGKEY != NullDefault.IntDefault || value != null && _data.MFGKEY != value.ManufacturerKey)
             {
                _data.SetDirty("MFGKEY");
                bFromClauseKeyChanged = true;
@@ -272,7 +272,7 @@ namespace Welririx.Resources
                bChildAdded = true;
             }
 
-				if (value == null || ((IManufacturerBase)value).ManufacturerKey == 0)
+				if (value == null || value.ManufacturerKey == 0)
 				{
 					RemoveChild("Welririx.Resources.Manufacturer", "Manufacturer");
 					_data.MFGKEY = 1;
@@ -280,7 +280,7 @@ namespace Welririx.Resources
 				else
 				{
 					SetChild("Welririx.Resources.Manufacturer", "Manufacturer", value);
-					_data.MFGKEY = ((IManufacturerBase)value).ManufacturerKey;
+					_data.MFGKEY = value.ManufacturerKey;
 				}
 				_data.SetNotNull("MFGKEY");
 
@@ -670,9 +670,7 @@ namespace Welririx.Resources
       /// </returns>
       public static string GetTableNameOfChildCollection(string sFKCommonID)
       {
-         string tableName = null;
-
-         return tableName;
+         return null;
       }
 
 

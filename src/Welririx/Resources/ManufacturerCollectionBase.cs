@@ -97,7 +97,6 @@ namespace Welririx.Resources
 
         public override object GetDataValue(string name)
         {
-            object value = null;
             string str = name.ToUpper();
             if (str != null)
             {
@@ -107,7 +106,7 @@ namespace Welririx.Resources
                 }
                 return this._manufacturerBaseData.MFGKEY;
             }
-            return value;
+            return null;
         }
 
         public static Result GetSchemaTable(out SchemaTable oTable)
@@ -153,7 +152,7 @@ namespace Welririx.Resources
                 }
                 else
                 {
-                    result = new Result(0x6dcbL, ResultSeverity.Severe, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value, CultureInfo.InvariantCulture) }));
+                    result = new Result(28107, ResultSeverity.Severe, base.LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", Convert.ToString(value, CultureInfo.InvariantCulture) }));
                 }
             }
             return result;

@@ -151,11 +151,11 @@ namespace Welririx.Resources
 			
 				if( res[0].Code == 30)
 				{
-					((IContactBase)(IContact)comp).ContactKey = _manufacturerContactBaseData.CNTCTKEY;
+					((IContactBase)comp).ContactKey = _manufacturerContactBaseData.CNTCTKEY;
 				}
 				else if( comp != null)
 				{
-					_manufacturerContactBaseData.CNTCTKEY = ((IContactBase)(IContact)comp).ContactKey;
+					_manufacturerContactBaseData.CNTCTKEY = ((IContactBase)comp).ContactKey;
 					InternalOnPropertyChanged("CNTCTKEY",_manufacturerContactBaseData.CNTCTKEY);
 				}
 
@@ -169,7 +169,7 @@ namespace Welririx.Resources
 				
 				bool isDirty = false;
 				if( (null == value && _manufacturerContactBaseData.CNTCTKEY != NullDefault.IntDefault) ||
-					( null != value && _manufacturerContactBaseData.CNTCTKEY != ((IContactBase)value).ContactKey))
+					( null != value && _manufacturerContactBaseData.CNTCTKEY != value.ContactKey))
 				{
 					_manufacturerContactBaseData.SetDirty( "CNTCTKEY");
 					isDirty = true;
@@ -182,7 +182,7 @@ namespace Welririx.Resources
 					}
 				}
 				
-				if( value == null || ((IContactBase)value).ContactKey == 0)
+				if( value == null || value.ContactKey == 0)
 				{
 					RemoveChild("Welririx.Resources.Contact", "Contact");
 					_manufacturerContactBaseData.CNTCTKEY = 1;
@@ -190,7 +190,7 @@ namespace Welririx.Resources
 				else
 				{
 					SetChild( "Welririx.Resources.Contact", "Contact", value);
-					_manufacturerContactBaseData.CNTCTKEY = ((IContactBase)value).ContactKey;
+					_manufacturerContactBaseData.CNTCTKEY = value.ContactKey;
 				}
 				_manufacturerContactBaseData.SetNotNull( "CNTCTKEY");
 				if( isDirty)
@@ -217,11 +217,11 @@ namespace Welririx.Resources
 			
 				if( res[0].Code == 30)
 				{
-					((IManufacturerBase)(IManufacturer)comp).ManufacturerKey = _manufacturerContactBaseData.MFGKEY;
+					((IManufacturerBase)comp).ManufacturerKey = _manufacturerContactBaseData.MFGKEY;
 				}
 				else if( comp != null)
 				{
-					_manufacturerContactBaseData.MFGKEY = ((IManufacturerBase)(IManufacturer)comp).ManufacturerKey;
+					_manufacturerContactBaseData.MFGKEY = ((IManufacturerBase)comp).ManufacturerKey;
 					InternalOnPropertyChanged("MFGKEY",_manufacturerContactBaseData.MFGKEY);
 				}
 
@@ -235,7 +235,7 @@ namespace Welririx.Resources
 				
 				bool isDirty = false;
 				if( (null == value && _manufacturerContactBaseData.MFGKEY != NullDefault.IntDefault) ||
-					( null != value && _manufacturerContactBaseData.MFGKEY != ((IManufacturerBase)value).ManufacturerKey))
+					( null != value && _manufacturerContactBaseData.MFGKEY != value.ManufacturerKey))
 				{
 					_manufacturerContactBaseData.SetDirty( "MFGKEY");
 					isDirty = true;
@@ -248,7 +248,7 @@ namespace Welririx.Resources
 					}
 				}
 				
-				if( value == null || ((IManufacturerBase)value).ManufacturerKey == 0)
+				if( value == null || value.ManufacturerKey == 0)
 				{
 					RemoveChild("Welririx.Resources.Manufacturer", "Manufacturer");
 					_manufacturerContactBaseData.MFGKEY = 1;
@@ -256,7 +256,7 @@ namespace Welririx.Resources
 				else
 				{
 					SetChild( "Welririx.Resources.Manufacturer", "Manufacturer", value);
-					_manufacturerContactBaseData.MFGKEY = ((IManufacturerBase)value).ManufacturerKey;
+					_manufacturerContactBaseData.MFGKEY = value.ManufacturerKey;
 				}
 				_manufacturerContactBaseData.SetNotNull( "MFGKEY");
 				if( isDirty)
@@ -710,7 +710,7 @@ namespace Welririx.Resources
 						col.CommonID = "AddedBy";
 						col.DataType = "V";
 						col.ParentObject = oTable;
-						col.Length = Convert.ToInt16(30);
+						col.Length = 30;
 						col.UseSearchOrder = 0;
 						col.ShowSearchOrder= 0;
 						col.DefaultValue="";
@@ -722,7 +722,7 @@ namespace Welririx.Resources
 						col.CommonID = "AddedDateTime";
 						col.DataType = "T";
 						col.ParentObject = oTable;
-						col.Length = Convert.ToInt16(0);
+						col.Length = 0;
 						col.UseSearchOrder = 0;
 						col.ShowSearchOrder= 0;
 						col.DefaultValue="GETDATE()";
@@ -734,7 +734,7 @@ namespace Welririx.Resources
 						col.CommonID = "Contact";
 						col.DataType = "I";
 						col.ParentObject = oTable;
-						col.Length = Convert.ToInt16(0);
+						col.Length = 0;
 						col.UseSearchOrder = 0;
 						col.ShowSearchOrder= 0;
 						col.DefaultValue="1";
@@ -751,7 +751,7 @@ namespace Welririx.Resources
 						col.CommonID = "LastModifiedBy";
 						col.DataType = "V";
 						col.ParentObject = oTable;
-						col.Length = Convert.ToInt16(30);
+						col.Length = 30;
 						col.UseSearchOrder = 0;
 						col.ShowSearchOrder= 0;
 						col.DefaultValue="";
@@ -763,7 +763,7 @@ namespace Welririx.Resources
 						col.CommonID = "LastModifiedDateTime";
 						col.DataType = "T";
 						col.ParentObject = oTable;
-						col.Length = Convert.ToInt16(0);
+						col.Length = 0;
 						col.UseSearchOrder = 0;
 						col.ShowSearchOrder= 0;
 						col.DefaultValue="";
@@ -775,7 +775,7 @@ namespace Welririx.Resources
 						col.CommonID = "Manufacturer";
 						col.DataType = "I";
 						col.ParentObject = oTable;
-						col.Length = Convert.ToInt16(0);
+						col.Length = 0;
 						col.UseSearchOrder = 0;
 						col.ShowSearchOrder= 0;
 						col.DefaultValue="1";
@@ -792,7 +792,7 @@ namespace Welririx.Resources
 						col.CommonID = "MfgCntcKey";
 						col.DataType = "I";
 						col.ParentObject = oTable;
-						col.Length = Convert.ToInt16(0);
+						col.Length = 0;
 						col.UseSearchOrder = 0;
 						col.ShowSearchOrder= 0;
 						col.DefaultValue="";
