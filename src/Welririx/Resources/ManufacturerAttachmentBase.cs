@@ -205,7 +205,7 @@ namespace Welririx.Resources
 				{
 				   InternalOnPropertyChanged("DEFATTCHMT", _data.DEFATTCHMT);
 				}
-#pragma warning disable 0665
+#pragma warning restore 0665
 
 			}
       }
