@@ -123,8 +123,9 @@ namespace Welririx.Resources.Tests
 			oManufacturer.Code = "ACME";
 			oManufacturer.Comments = "Pumps";
 			oManufacturer.SetDataValue("EXPDATE", DateTime.Today);
+			oManufacturer.SetDataValue("COMMENTS_SEARCH", "pumps");
 
-			Assert.Equal(new[] { "CODE", "COMMENTS", "EXPDATE" }, oNames);
+			Assert.Equal(new[] { "CODE", "COMMENTS", "EXPDATE", "COMMENTS_SEARCH" }, oNames);
 		}
 
 		[Fact]

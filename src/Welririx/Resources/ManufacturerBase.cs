@@ -862,7 +862,7 @@ namespace Welririx.Resources {
                         if ((string)value != _manufacturerBaseData.COMMENTS_SEARCH) {
                             _manufacturerBaseData.SetDirty("COMMENTS_SEARCH");
                             _manufacturerBaseData.COMMENTS_SEARCH = (string)value;
-                            InternalOnPropertyChanged("COMMENTS", _manufacturerBaseData.COMMENTS);
+                            InternalOnPropertyChanged("COMMENTS_SEARCH", _manufacturerBaseData.COMMENTS_SEARCH);
                         }
 
                         if (IsEmptyValue(value)) {
