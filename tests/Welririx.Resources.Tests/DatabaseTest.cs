@@ -18,6 +18,11 @@ namespace Welririx.Resources.Tests
 		protected DatabaseTest()
 		{
 			Database.ConnectionString = "Data Source=:memory:";
+			CreateTables();
+		}
+
+		protected static void CreateTables()
+		{
 			Database.Execute(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql")));
 		}
 

@@ -2,6 +2,8 @@ namespace Welririx.Resources.Tests
 {
 	using System;
 	using System.Collections.Generic;
+	using System.IO;
+	using Microsoft.Data.Sqlite;
 	using Welririx.Core;
 	using Welririx.Core.Data;
 	using Xunit;
@@ -31,6 +33,20 @@ namespace Welririx.Resources.Tests
 			Assert.True(oRead.Delete().IsSuccess);
 			Assert.False(new Manufacturer { ManufacturerKey = oManufacturer.ManufacturerKey }.CheckInDatabase().IsSuccess);
 			Assert.Equal(new long[] { 30 }, Codes(oRead.Delete()));
+		}
+
+		[Fact]
+		public void AddOpensTheDatabaseOnceItCanBeOpened()
+		{
+			string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Database.ConnectionString = "Data Source=" + Path.Combine(sFolder, "welririx.db");
+			Assert.ThrowsAny<SqliteException>(() => new Manufacturer { Code = "ACME" }.Add());
+
+			Directory.CreateDirectory(sFolder);
+			CreateTables();
+			Assert.True(new Manufacturer { Code = "ACME" }.Add().IsSuccess);
+			Database.ConnectionString = null;
+			Directory.Delete(sFolder, true);
 		}
 
 		[Fact]

@@ -26,7 +26,7 @@ namespace Welririx.Core.Data
 		}
 
 		/// <summary>
-		/// The shared connection, opened on first use with foreign keys enforced.
+		/// The shared connection, opened on first use with foreign keys enforced; a connection that fails to open is not kept.
 		/// </summary>
 		public static SqliteConnection Connection
 		{
@@ -34,8 +34,9 @@ namespace Welririx.Core.Data
 			{
 				if (m_oConnection == null)
 				{
-					m_oConnection = new SqliteConnection(m_sConnectionString);
-					m_oConnection.Open();
+					SqliteConnection oConnection = new SqliteConnection(m_sConnectionString);
+					oConnection.Open();
+					m_oConnection = oConnection;
 					Execute("PRAGMA foreign_keys = ON");
 				}
 				return m_oConnection;
